@@ -93,9 +93,9 @@ namespace MileTia.ParcelPrepExtensions.Utilities
         }
 
         /// <summary>
-        /// Floors each side to a quarter inch, divides by the divisor, then rounds to one decimal
-        /// with midpoints going up. Example: 10 x 10 x 10.5 / 1728 = 0.607, which gives 0.6. A zero
-        /// divisor throws DivideByZeroException.
+        /// Floors each side to a quarter inch, divides by the divisor, then rounds up to the next
+        /// tenth, so any fraction goes to the next tier. Example: 10 x 10 x 10.5 / 1728 = 0.607,
+        /// which gives 0.7. A zero divisor throws DivideByZeroException.
         /// </summary>
         public static decimal GetUspsCubicFt(decimal width, decimal height, decimal length, decimal divisor)
         {

@@ -1,0 +1,5 @@
+namespace MileTia.ParcelPrepExtensions.Models.Integration;
+
+public enum IntegrationType
+{
+}

@@ -1,0 +1,5 @@
+namespace MileTia.ParcelPrepExtensions.Models.JsonDtos;
+
+public class RateEstimateJson : JsonSqlToCosmos
+{
+}

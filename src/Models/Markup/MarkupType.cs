@@ -1,0 +1,5 @@
+namespace MileTia.ParcelPrepExtensions.Models.Markup;
+
+public enum MarkupType
+{
+}
