@@ -46,8 +46,8 @@ namespace MileTia.ParcelPrepExtensions.Utilities
         }
 
         /// <summary>
-        /// Always returns six entries. Fewer mail types are padded with empty entries. With six or
-        /// more, the first five are kept and the rest are folded into one Other entry.
+        /// Always returns six entries. Fewer mail types are padded with empty entries. With more
+        /// than six, the first five are kept and the rest are folded into one Other entry.
         /// </summary>
         public static List<ScanFormMailTypeVolume> GetScanFormMailTypeVolumes(ScanFormHeader scanFormHeader, ScanFormBody scanFormBody)
         {
@@ -74,11 +74,10 @@ namespace MileTia.ParcelPrepExtensions.Utilities
                 },
                 6 - count));
             }
-            else
+            else if (count > 6)
             {
-                // The range starts at index 5, so with exactly six types the sixth is relabelled
-                // Other and keeps its own volume. Example: eight types give Other = the sum of
-                // entries 6 to 8.
+                // Exactly six types fill the six slots as they are. Example: eight types give
+                // Other = the sum of entries 6 to 8.
                 var remainingList = scanFormMailTypeVolumeList.GetRange(5, scanFormMailTypeVolumeList.Count - 5);
 
                 var otherTotal = 0;

@@ -26,14 +26,14 @@ public class ScanFormUtilityTests
     }
 
     [Theory]
-    [InlineData(6, "6")]
-    [InlineData(8, "21")]
-    public void GetScanFormMailTypeVolumes_FoldsSixthAndLaterIntoOther(int types, string otherVolume)
+    [InlineData(6, "Type6", "6")]
+    [InlineData(8, "Other", "21")]
+    public void GetScanFormMailTypeVolumes_FoldsTypesPastSixIntoOther(int types, string sixthType, string sixthVolume)
     {
         var volumes = ScanFormUtility.GetScanFormMailTypeVolumes(new ScanFormHeader(), Body(types));
 
-        Assert.Equal(new[] { "Type1", "Type2", "Type3", "Type4", "Type5", "Other" }, volumes.Select(v => v.Type));
-        Assert.Equal(otherVolume, volumes[5].Volume);
+        Assert.Equal(new[] { "Type1", "Type2", "Type3", "Type4", "Type5", sixthType }, volumes.Select(v => v.Type));
+        Assert.Equal(sixthVolume, volumes[5].Volume);
         Assert.Equal((types * (types + 1) / 2).ToString(), ScanFormUtility.GenerateScanFormValues(new ScanFormHeader(), Body(types)).TotalVolume);
     }
 
