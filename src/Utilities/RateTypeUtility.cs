@@ -14,12 +14,12 @@ namespace MileTia.ParcelPrepExtensions.Utilities
         {
             var cubicFt = 1.1m;
 
-            //calculate lDimRoundedUp and wDimRoundedUp
-            var lDimRoundedUp = RoundDownToNearestQuarterInch(length);
-            var wDimRoundedUp = RoundDownToNearestQuarterInch(width);            
+            //calculate lengthRoundedDown and widthRoundedDown
+            var lengthRoundedDown = RoundDownToNearestQuarterInch(length);
+            var widthRoundedDown = RoundDownToNearestQuarterInch(width);            
 
             // soft pack formula
-            var softPackRatesFormula = lDimRoundedUp + wDimRoundedUp;
+            var softPackRatesFormula = lengthRoundedDown + widthRoundedDown;
 
             if (serviceType == ServiceTypeUtility.ServiceTypePriorityMail)
             {
