@@ -105,8 +105,7 @@ namespace MileTia.ParcelPrepExtensions.Utilities
         /// </summary>
         public static string GetFormattedElectronicFileNumber(string electronicFileNumber)
         {
-            var formattedElectronicFileNumber = $"{electronicFileNumber[..4]} {electronicFileNumber.Substring(4, 4)} {electronicFileNumber.Substring(8, 4)} {electronicFileNumber.Substring(12, 4)} {electronicFileNumber.Substring(16, 4)} {electronicFileNumber.Substring(20, 2)}";
-            return formattedElectronicFileNumber;
+            return $"{electronicFileNumber[..4]} {electronicFileNumber.Substring(4, 4)} {electronicFileNumber.Substring(8, 4)} {electronicFileNumber.Substring(12, 4)} {electronicFileNumber.Substring(16, 4)} {electronicFileNumber.Substring(20, 2)}";
         }
     }
 }
